@@ -29,14 +29,14 @@ namespace BlocklyAts
 
         public void Elapse()
         {
-            if ((F__E5_81_9C_E8_BB_8A_E3_83_95_E3_83_A9_E3_82_B0 == true))
+            if (F__E5_81_9C_E8_BB_8A_E3_83_95_E3_83_A9_E3_82_B0 == true)
             {
                 if (!_c.LegacyDoorState)
                 {
                     // Millisecond position within the current second, e.g. total time 12750 gives
                     // 750, so the lamp is off for 0-499 and on for 500-999.
                     timetemp = C.Dbl(_c.EData_TotalTime) % C.Dbl(1000);
-                    if ((timetemp < 500))
+                    if (timetemp < 500)
                     {
                         timer_put = 0;
                     }
@@ -44,24 +44,24 @@ namespace BlocklyAts
                     {
                         timer_put = 1;
                     }
-                    _c.SetPanel(C.Int((PanelNo)), C.Int((timer_put)));
+                    _c.SetPanel(C.Int(PanelNo), C.Int(timer_put));
                     // Above 5 the warning sound plays at level 100; at 5 or below it is silenced
                     // with -10000, so the sound stops while the lamp keeps blinking.
-                    if ((_c.EData_Vehicle_Speed > 5))
+                    if (_c.EData_Vehicle_Speed > 5)
                     {
-                        _c.SetLegacySoundLV(C.Int((SoundNo)), C.Dbl(100));
+                        _c.SetLegacySoundLV(C.Int(SoundNo), C.Dbl(100));
                     }
                     else
                     {
-                        _c.SetLegacySound(C.Int((SoundNo)), -10000);
+                        _c.SetLegacySound(C.Int(SoundNo), -10000);
                     }
                 }
                 else
                 {
                     // Doors open: silence the sound, turn the lamp off and clear the latch, so
                     // Elapse does nothing until the next type 30 beacon.
-                    _c.SetLegacySound(C.Int((SoundNo)), -10000);
-                    _c.SetPanel(C.Int((PanelNo)), C.Int((0)));
+                    _c.SetLegacySound(C.Int(SoundNo), -10000);
+                    _c.SetPanel(C.Int(PanelNo), C.Int(0));
                     F__E5_81_9C_E8_BB_8A_E3_83_95_E3_83_A9_E3_82_B0 = false;
                 }
             }
@@ -69,7 +69,7 @@ namespace BlocklyAts
 
         public void SetBeacon(int _pbeaconType, int _pbeaconOptional, int _pbeaconSignal, double _pbeaconDistance)
         {
-            if ((_pbeaconType == 30))
+            if (_pbeaconType == 30)
             {
                 F__E5_81_9C_E8_BB_8A_E3_83_95_E3_83_A9_E3_82_B0= true;
             }
