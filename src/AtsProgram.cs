@@ -35,7 +35,7 @@ namespace BlocklyAts
                 {
                     // Millisecond position within the current second, e.g. total time 12750 gives
                     // 750, so the lamp is off for 0-499 and on for 500-999.
-                    timetemp = C.Dbl(_c.EData_TotalTime) % C.Dbl(1000);
+                    timetemp = C.Dbl(_c.EData_TotalTime) % 1000;
                     if (timetemp < 500)
                     {
                         timer_put = 0;
@@ -49,7 +49,7 @@ namespace BlocklyAts
                     // with -10000, so the sound stops while the lamp keeps blinking.
                     if (_c.EData_Vehicle_Speed > 5)
                     {
-                        _c.SetLegacySoundLV(C.Int(SoundNo), C.Dbl(100));
+                        _c.SetLegacySoundLV(C.Int(SoundNo), 100);
                     }
                     else
                     {
@@ -61,7 +61,7 @@ namespace BlocklyAts
                     // Doors open: silence the sound, turn the lamp off and clear the latch, so
                     // Elapse does nothing until the next type 30 beacon.
                     _c.SetLegacySound(C.Int(SoundNo), -10000);
-                    _c.SetPanel(C.Int(PanelNo), C.Int(0));
+                    _c.SetPanel(C.Int(PanelNo), 0);
                     F__E5_81_9C_E8_BB_8A_E3_83_95_E3_83_A9_E3_82_B0 = false;
                 }
             }
